@@ -1036,8 +1036,8 @@ namespace KVSA_Model
 
         private void btnBack_Click(object sender, EventArgs e)
         {
-            Form.ActiveForm.Close();
-            Form.ActiveForm.Dispose();
+            this.Close();
+            this.Hide();
             Form fLoadProject = new frmLoadProject();
             fLoadProject.ShowDialog();
         }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace KVSA_Model
+{
+    public class newLabel : Label
+    {
+    }
+}
