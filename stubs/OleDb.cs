@@ -53,12 +53,11 @@ namespace System.Data.OleDb
         {
             DataTable dtSchema = new DataTable(collectionName);
             dtSchema.Columns.Add("TABLE_NAME");
-            dtSchema.Columns.Add("COLUMN_NAME");
             DataTable dtSheet = dsWorkbook.Tables[restrictionValues[2]];
             if (dtSheet != null)
             {
                 foreach (DataColumn column in dtSheet.Columns)
-                    dtSchema.Rows.Add(dtSheet.TableName, column.ColumnName);
+                    dtSchema.Rows.Add(dtSheet.TableName);
             }
             return dtSchema;
         }
