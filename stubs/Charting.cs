@@ -48,11 +48,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     Width * area.Position.Width / 100, Height * area.Position.Height / 100);
                 double maxX = double.IsNaN(area.AxisX.Maximum) ? series.Points.Max(p => p.XValue) : area.AxisX.Maximum;
                 double maxY = double.IsNaN(area.AxisY.Maximum) ? series.Points.Max(p => p.YValues[0]) : area.AxisY.Maximum;
-                Func<double, float> x = v => rect.Left + (float)(rect.Width * v / (maxX > 0 ? maxX : 1));
-                Func<double, float> y = v => area.AxisY.IsReversed
-                    ? rect.Top + (float)(rect.Height * v / (maxY > 0 ? maxY : 1))
-                    : rect.Bottom - (float)(rect.Height * v / (maxY > 0 ? maxY : 1));
                 float zero = area.AxisY.IsReversed ? rect.Top : rect.Bottom;
+                float scaleX = rect.Width / (float)(maxX > 0 ? maxX : 1);
+                float scaleY = (area.AxisY.IsReversed ? 1 : -1) * rect.Height / (float)(maxY > 0 ? maxY : 1);
+                Func<double, float> x = v => rect.Left + (float)v * scaleX;
+                Func<double, float> y = v => zero + (float)v * scaleY;
                 using (Pen pen = new Pen(series.Color))
                 {
                     if (series.ChartType == SeriesChartType.Spline)
