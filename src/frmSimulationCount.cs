@@ -79,7 +79,7 @@ namespace KVSA_Model
                 oMonteCarlo.strCanopy = strCanopy;
                 oMonteCarlo.strExcelFileName = strExcelFileName;
 
-                frmMonteCarloSim.Close();
+                frmMonteCarloSim.DialogResult = DialogResult.Cancel;
                 this.Close();
                 oMonteCarlo.Show();
             }

@@ -61,6 +61,7 @@ namespace KVSA_Model.Tests
                 }
             }, () => ui.Messages.Count > 0);
             Assert.Equal(new[] { "Calculation completed successfully." }, ui.Messages);
+            Assert.True(form.Enabled);
 
             frmMonteCarlo results = Application.OpenForms.OfType<frmMonteCarlo>().Single();
             DataTable dt = (DataTable)Ui.Find<DataGridView>(results, "dataGridView1").DataSource;
