@@ -196,10 +196,14 @@ namespace KVSA_Model
                     AllAgruments = AllAgruments + "PFlow,";
                 }
 
+                isResultOK = false;
                 if (this.chkExcelFile.Checked && this.chkTextFile.Checked)
                 {
                     SaveTextFile(AllAgruments);
+                    bool isTextFileOK = isResultOK;
+                    isResultOK = false;
                     SaveExcelFile(AllAgruments);
+                    isResultOK = isResultOK && isTextFileOK;
                 }
                 else if (this.chkTextFile.Checked)
                 {
@@ -279,21 +283,23 @@ namespace KVSA_Model
         // Filter table with new setting given by user.
         private DataTable GetFilteredTable(string AllArguments)
         {
+            DataTable dtFiltered = null;
             try
             {
                 string[] result = AllArguments.Split(',');
                 int coloumnCount = dtFull.Columns.Count;
                 if (coloumnCount == 6)
                 {
+                    // Remove the unticked columns from a copy, so that dtFull keeps every column for the next save.
+                    dtFiltered = dtFull.Copy();
                     for (int i = 1; i < (result.Length - 1); i++)
                     {
-                        dtFull.Columns.Remove(result[i]);
+                        dtFiltered.Columns.Remove(result[i]);
                     }
-                    isTableFiltered = true;
                 }
                 else
                 {
-                    dtFull = null;
+                    dtFiltered = null;
                     isTableFiltered = false;
                 }
             }
@@ -302,7 +308,7 @@ namespace KVSA_Model
                 gblFun.setCreateError(wrong.Message);
             }
 
-            return dtFull;
+            return dtFiltered;
         }
 
         private void btnBack_Click(object sender, EventArgs e)

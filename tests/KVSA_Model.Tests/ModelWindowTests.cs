@@ -140,6 +140,33 @@ namespace KVSA_Model.Tests
         }
 
         [Fact]
+        public void SavingAgainWritesTheNewColumnsAndAFailedExcelFileIsNotReportedAsSaved()
+        {
+            string dir = Ui.NewProject();
+            frmIERN form = Ui.ModelWindow(dir, Ui.WritePeq(dir));
+            var ui = new Ui { Folder = dir };
+            ui.Run(() => Ui.Click(form, "btnRunModel"));
+            Directory.CreateDirectory(Path.Combine(dir, "KVSA.xls"));
+
+            ui.Run(() => Ui.Click(form, "btnSave"), f =>
+            {
+                Ui.Find<CheckBox>(f, "chkSimrun").Checked = true;
+                Ui.Find<CheckBox>(f, "chkGWRO").Checked = true;
+                Ui.Find<CheckBox>(f, "chkTextFile").Checked = true;
+                Ui.Click(f, "btnSave");
+                Ui.Find<CheckBox>(f, "chkGWRO").Checked = false;
+                Ui.Find<CheckBox>(f, "chkSARO").Checked = true;
+                Ui.Find<CheckBox>(f, "chkExcelFile").Checked = true;
+                Ui.Click(f, "btnSave");
+                f.Close();
+            });
+            Assert.Equal("File(s) saved successfully.", ui.Messages[0]);
+            Assert.Equal(new[] { "Something went wrong." }, ui.Messages.Skip(2));
+            Assert.Equal("Day\tSimrun\tSARO", File.ReadLines(Path.Combine(dir, "KVSA.txt")).First());
+            form.Close();
+        }
+
+        [Fact]
         public void ParameterBoxesTakeDigitsAndOneDecimalPointOnly()
         {
             var form = new frmMonteCarlo();
