@@ -949,7 +949,7 @@ namespace KVSA_Model
 
                             gamaSZF2 = paramLambada + 1;
                             #region LZET
-                            LZET = (PET - EVPN - UZET) * (Math.Pow(2.718281828459045, -gamaSZF2));
+                            LZET = (PET - EVPN - UZET) * (Math.Pow(Math.E, -gamaSZF2));
                             #endregion
 
                             #region AEVPT
@@ -1000,14 +1000,14 @@ namespace KVSA_Model
                             }
                             #endregion
 
-                            gamaSZF1 = Math.Pow(2.718281828459045, (GZWC / dblPowerValue));
-                            gamaSZF2 = Math.Pow(2.718281828459045, -paramLambada);
+                            gamaSZF1 = Math.Pow(Math.E, (GZWC / dblPowerValue));
+                            gamaSZF2 = Math.Pow(Math.E, -paramLambada);
                             GWRO = gamaSZF1 * gamaSZF2;
 
                             #region PFlow
                             if (SZWC > paramSZFC)
                             {
-                                PFlow = ((SZWC - paramSZFC) * ((SZWC - paramSZWP) / SZWC)) * Math.Pow(2.718281828459045, (-paramPFLOWC));
+                                PFlow = ((SZWC - paramSZFC) * ((SZWC - paramSZWP) / SZWC)) * Math.Pow(Math.E, (-paramPFLOWC));
                             }
                             else
                             {
