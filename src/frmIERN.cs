@@ -165,14 +165,14 @@ namespace KVSA_Model
                 for (int i = 1; i < file.Length; i++)
                 {
                     string[] arrValues = new string[4];
-                    string[] _item = file[i].ToString().Split(new char[] { '\t' });
+                    string[] _item = file[i].Split(new char[] { '\t' });
                     Array.Resize(ref _item, arrValues.Length);
 
                     for (int j = 0; j < arrValues.Length; j++)
                     {
                         if (_item[j] != null)
                         {
-                            arrValues[j] = _item[j].ToString();
+                            arrValues[j] = _item[j];
                         }
                         else
                         {
@@ -384,7 +384,7 @@ namespace KVSA_Model
                             }
                             double dblRainNet = (dblRainFall - dblIntercept) * dblCanopy + dblRainFall * (1 - dblCanopy);
 
-                            drItem["No."] = (index + 1).ToString();
+                            drItem["No."] = index + 1;
                             drItem["Day"] = dt.Rows[index]["Day"].ToString();
                             drItem["Rainfall"] = dblRainFall;
                             drItem["PET"] = dblPET;
@@ -580,7 +580,7 @@ namespace KVSA_Model
                         double dblqi = 0;
                         double dblLogQi = 0;
 
-                        drOne["No."] = (index + 1).ToString();
+                        drOne["No."] = index + 1;
                         drOne["Rainfall"] = dblRainFall;
                         drOne["Simrun"] = dblSimrun;
                         drOne["Obs_Discharge"] = dblObsDischarge;

@@ -261,42 +261,42 @@ namespace KVSA_Model
 
                         for (int i = 0; i < stringArray.Length - 1; i++)
                         {
-                            if (stringArray[i].ToString() == "1")
+                            if (stringArray[i] == "1")
                             {
                                 chkGZWC.Checked = true;
                                 txtMinGZWC.Text = dblMinGZWC.ToString();
                                 txtMaxGZWC.Text = dblMaxGZWC.ToString();
                                 isGZWC = true;
                             }
-                            if (stringArray[i].ToString() == "2")
+                            if (stringArray[i] == "2")
                             {
                                 chkSZWC.Checked = true;
                                 txtMinSZWP.Text = dblMinSZWP.ToString();
                                 txtMaxSZWP.Text = dblMaxSZWP.ToString();
                                 isSZWP = true;
                             }
-                            if (stringArray[i].ToString() == "3")
+                            if (stringArray[i] == "3")
                             {
                                 chkPFLOWC.Checked = true;
                                 txtMinLambada.Text = dblMinLambada.ToString();
                                 txtMaxLambada.Text = dblMaxLambada.ToString();
                                 isLambada = true;
                             }
-                            if (stringArray[i].ToString() == "4")
+                            if (stringArray[i] == "4")
                             {
                                 chkLambada.Checked = true;
                                 txtMinPFLOWC.Text = dblMinPFLOWC.ToString();
                                 txtMaxPFLOWC.Text = dblMaxPFLOWC.ToString();
                                 isPFLOWC = true;
                             }
-                            if (stringArray[i].ToString() == "5")
+                            if (stringArray[i] == "5")
                             {
                                 chkSZFC.Checked = true;
                                 txtMinSZFC.Text = dblMinSZFC.ToString();
                                 txtMaxSZFC.Text = dblMaxSZFC.ToString();
                                 isSZFC = true;
                             }
-                            if (stringArray[i].ToString() == "6")
+                            if (stringArray[i] == "6")
                             {
                                 chkPC.Checked = true;
                                 txtMinSZPC.Text = dblMinSZPC.ToString();
@@ -353,27 +353,27 @@ namespace KVSA_Model
                     {
                         for (int i = 0; i < stringArray.Length - 1; i++)
                         {
-                            if (stringArray[i].ToString() == "1")
+                            if (stringArray[i] == "1")
                             {
                                 dt.Columns.Add(new DataColumn("GZWC", typeof(double)));
                             }
-                            if (stringArray[i].ToString() == "2")
+                            if (stringArray[i] == "2")
                             {
                                 dt.Columns.Add(new DataColumn("SZWP", typeof(double)));
                             }
-                            if (stringArray[i].ToString() == "3")
+                            if (stringArray[i] == "3")
                             {
                                 dt.Columns.Add(new DataColumn("Lambada", typeof(double)));
                             }
-                            if (stringArray[i].ToString() == "4")
+                            if (stringArray[i] == "4")
                             {
                                 dt.Columns.Add(new DataColumn("PFLOWC", typeof(double)));
                             }
-                            if (stringArray[i].ToString() == "5")
+                            if (stringArray[i] == "5")
                             {
                                 dt.Columns.Add(new DataColumn("SZFC", typeof(double)));
                             }
-                            if (stringArray[i].ToString() == "6")
+                            if (stringArray[i] == "6")
                             {
                                 dt.Columns.Add(new DataColumn("SZPC", typeof(double)));
                             }
@@ -571,7 +571,7 @@ namespace KVSA_Model
                         }
                         else
                         {
-                            paramGWS = Convert.ToDouble(dblGZWC);
+                            paramGWS = dblGZWC;
                         }
                         if (isSZWP)
                         {
@@ -579,7 +579,7 @@ namespace KVSA_Model
                         }
                         else
                         {
-                            paramSZWP = Convert.ToDouble(dblSZWP);
+                            paramSZWP = dblSZWP;
                         }
 
                         if (isLambada)
@@ -588,7 +588,7 @@ namespace KVSA_Model
                         }
                         else
                         {
-                            paramLambada = Convert.ToDouble(dblLambada);
+                            paramLambada = dblLambada;
                         }
                         if (isPFLOWC)
                         {
@@ -596,7 +596,7 @@ namespace KVSA_Model
                         }
                         else
                         {
-                            paramPFLOWC = Convert.ToDouble(dblPFLOWC);
+                            paramPFLOWC = dblPFLOWC;
                         }
 
 
@@ -606,7 +606,7 @@ namespace KVSA_Model
                         }
                         else
                         {
-                            paramSZFC = Convert.ToDouble(dblSZFC);
+                            paramSZFC = dblSZFC;
                         }
                         if (isSZPC)
                         {
@@ -614,7 +614,7 @@ namespace KVSA_Model
                         }
                         else
                         {
-                            paramSZPC = Convert.ToDouble(dblSZPC);
+                            paramSZPC = dblSZPC;
                         }
 
                         #endregion
@@ -1105,7 +1105,7 @@ namespace KVSA_Model
                     SAE = TlogQI / dtResults.Rows.Count;
 
                     dr = dtFinalResult.NewRow();
-                    dr["No."] = (p + 1).ToString();
+                    dr["No."] = p + 1;
                     dr["GZWC"] = paramGWS;
                     dr["SZWP"] = paramSZWP;
                     dr["Lambada"] = paramLambada;
