@@ -150,9 +150,6 @@ namespace KVSA_Model
             DataSet ds = new DataSet();
             try
             {
-                StreamReader sr1 = new StreamReader(excelFilePath, Encoding.Default);
-                string sFileContents = sr1.ReadToEnd();
-
                 DataTable dtKVSA_Model = new DataTable();
                 dtKVSA_Model.Columns.Add(new DataColumn("Day", typeof(Int32)));
                 dtKVSA_Model.Columns.Add(new DataColumn("Rainfall", typeof(Double)));
@@ -185,8 +182,6 @@ namespace KVSA_Model
                 DataSet dsKVSA_Model = new DataSet();
                 dsKVSA_Model.Tables.Add(dtKVSA_Model);
                 ds = RunModelOOPSCode(dsKVSA_Model.Tables[0],excelFilePath,strCEPmax,strCanopy);
-                sr1.Close();
-                sr1.Dispose();
             }
             catch (Exception ex)
             {
@@ -229,7 +224,6 @@ namespace KVSA_Model
                         myAdapter.SelectCommand = myCommand;
                         //Create a dataset and fill it
                         DataSet DS1 = new DataSet();
-                        int rows = dtXLSFileDetails.Rows.Count;
                         myAdapter.Fill(DS1, "dtXLSFileDetails");
 
                         myConnection.Close();
@@ -408,7 +402,6 @@ namespace KVSA_Model
                             double dblInfil = 0;
                             double dblDrain = 0;
                             double dblSZRO = 0;
-                            double dblGWRO = 0;
                             double dblPFlow = 0;
                             double dblSimrun = 0;
 
@@ -713,19 +706,6 @@ namespace KVSA_Model
 
             chart3.ChartAreas[1].CursorX.AutoScroll = true;
             chart3.ChartAreas[1].AxisX.ScaleView.Zoomable = true;
-   
-            double minXValue = 0;
-            double maxXValue = 0;
-
-
-
-
-            if (dtChart.Rows.Count > 0)
-            {
-                minXValue = Convert.ToInt32(dtChart.Rows[0]["Day"].ToString());
-                maxXValue = Convert.ToInt32(dtChart.Rows[dtChart.Rows.Count - 1]["Day"].ToString());
-            }
-
 
            chart3.ChartAreas[1].AxisX.ScaleView.SmallScrollSize = 400;
 

@@ -431,7 +431,6 @@ namespace KVSA_Model
                     Color colFromHex = Color.White;
                     Color colFromHex1 = Color.FromArgb(4, 95, 168);
                     //Add the headers
-                    int count = 0;
                     for (int i = dt.Columns.Count + 1, j = 1; j < i; j++)
                     {
                         worksheet.Cells[1, j].Value = dt.Columns[j - 1].ColumnName;
@@ -705,7 +704,6 @@ namespace KVSA_Model
 
                     DataSet ds = new DataSet();
                     DataRow drXLS = null;
-                    int colCount = dt.Rows.Count;
                     dtResults.Columns.Add(new DataColumn("Day", typeof(int)));
                     dtResults.Columns.Add(new DataColumn("Rainfall", typeof(double)));
                     dtResults.Columns.Add(new DataColumn("PET", typeof(double)));
@@ -1153,9 +1151,8 @@ namespace KVSA_Model
         /// <returns></returns>
         private int BackgroundProcessLogicMethod(BackgroundWorker bw, int a)
         {
-            int returnVal = 0;
             dtFinalResult = MonteCarloSimulation(dt);
-            return returnVal;
+            return 0;
         }
 
         /// <summary>
