@@ -34,7 +34,7 @@ namespace KVSA_Model
             this.txtGWS = new System.Windows.Forms.TextBox();
             this.lblGWS = new System.Windows.Forms.Label();
             this.txtLambada = new System.Windows.Forms.TextBox();
-            this.lblPFLOWC = new System.Windows.Forms.Label();
+            this.lblLambada = new System.Windows.Forms.Label();
             this.txtPFLOWC = new System.Windows.Forms.TextBox();
             this.txtEfficiency = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -158,15 +158,15 @@ namespace KVSA_Model
             this.txtLambada.TabIndex = 3;
             this.txtLambada.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtLambada_KeyPress);
             // 
-            // lblPFLOWC
+            // lblLambada
             // 
-            this.lblPFLOWC.AutoSize = true;
-            this.lblPFLOWC.Font = new System.Drawing.Font("Symbol", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-            this.lblPFLOWC.Location = new System.Drawing.Point(84, 114);
-            this.lblPFLOWC.Name = "lblPFLOWC";
-            this.lblPFLOWC.Size = new System.Drawing.Size(20, 19);
-            this.lblPFLOWC.TabIndex = 36;
-            this.lblPFLOWC.Text = "L";
+            this.lblLambada.AutoSize = true;
+            this.lblLambada.Font = new System.Drawing.Font("Symbol", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.lblLambada.Location = new System.Drawing.Point(84, 114);
+            this.lblLambada.Name = "lblLambada";
+            this.lblLambada.Size = new System.Drawing.Size(20, 19);
+            this.lblLambada.TabIndex = 36;
+            this.lblLambada.Text = "L";
             // 
             // txtPFLOWC
             // 
@@ -430,7 +430,7 @@ namespace KVSA_Model
             this.Controls.Add(this.picGWS);
             this.Controls.Add(this.picBoxLambada);
             this.Controls.Add(this.txtPFLOWC);
-            this.Controls.Add(this.lblPFLOWC);
+            this.Controls.Add(this.lblLambada);
             this.Controls.Add(this.txtLambada);
             this.Controls.Add(this.txtGWS);
             this.Controls.Add(this.lblGWS);
@@ -468,7 +468,7 @@ namespace KVSA_Model
         private System.Windows.Forms.TextBox txtGWS;
         private System.Windows.Forms.Label lblGWS;
         private System.Windows.Forms.TextBox txtLambada;
-        private System.Windows.Forms.Label lblPFLOWC;
+        private System.Windows.Forms.Label lblLambada;
         private System.Windows.Forms.TextBox txtPFLOWC;
         private System.Windows.Forms.TextBox txtEfficiency;
         private System.Windows.Forms.Label label1;

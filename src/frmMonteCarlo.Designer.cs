@@ -30,8 +30,8 @@ namespace KVSA_Model
         {
             this.chkGZWC = new System.Windows.Forms.CheckBox();
             this.chkSZWC = new System.Windows.Forms.CheckBox();
-            this.chkPFLOWC = new System.Windows.Forms.CheckBox();
             this.chkLambada = new System.Windows.Forms.CheckBox();
+            this.chkPFLOWC = new System.Windows.Forms.CheckBox();
             this.chkSZFC = new System.Windows.Forms.CheckBox();
             this.chkPC = new System.Windows.Forms.CheckBox();
             this.picBoxPC = new System.Windows.Forms.PictureBox();
@@ -94,27 +94,27 @@ namespace KVSA_Model
             this.chkSZWC.UseVisualStyleBackColor = true;
             this.chkSZWC.CheckedChanged += new System.EventHandler(this.chkSZWC_CheckedChanged);
             // 
-            // chkPFLOWC
-            // 
-            this.chkPFLOWC.AutoSize = true;
-            this.chkPFLOWC.Font = new System.Drawing.Font("Symbol", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-            this.chkPFLOWC.Location = new System.Drawing.Point(43, 135);
-            this.chkPFLOWC.Name = "chkPFLOWC";
-            this.chkPFLOWC.Size = new System.Drawing.Size(40, 24);
-            this.chkPFLOWC.TabIndex = 2;
-            this.chkPFLOWC.Text = "L";
-            this.chkPFLOWC.UseVisualStyleBackColor = true;
-            this.chkPFLOWC.CheckedChanged += new System.EventHandler(this.chkPFLOWC_CheckedChanged);
-            // 
             // chkLambada
             // 
             this.chkLambada.AutoSize = true;
-            this.chkLambada.Location = new System.Drawing.Point(43, 179);
+            this.chkLambada.Font = new System.Drawing.Font("Symbol", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkLambada.Location = new System.Drawing.Point(43, 135);
             this.chkLambada.Name = "chkLambada";
-            this.chkLambada.Size = new System.Drawing.Size(15, 14);
-            this.chkLambada.TabIndex = 3;
+            this.chkLambada.Size = new System.Drawing.Size(40, 24);
+            this.chkLambada.TabIndex = 2;
+            this.chkLambada.Text = "L";
             this.chkLambada.UseVisualStyleBackColor = true;
             this.chkLambada.CheckedChanged += new System.EventHandler(this.chkLambada_CheckedChanged);
+            // 
+            // chkPFLOWC
+            // 
+            this.chkPFLOWC.AutoSize = true;
+            this.chkPFLOWC.Location = new System.Drawing.Point(43, 179);
+            this.chkPFLOWC.Name = "chkPFLOWC";
+            this.chkPFLOWC.Size = new System.Drawing.Size(15, 14);
+            this.chkPFLOWC.TabIndex = 3;
+            this.chkPFLOWC.UseVisualStyleBackColor = true;
+            this.chkPFLOWC.CheckedChanged += new System.EventHandler(this.chkPFLOWC_CheckedChanged);
             // 
             // chkSZFC
             // 
@@ -492,8 +492,8 @@ namespace KVSA_Model
             this.Controls.Add(this.picGWS);
             this.Controls.Add(this.chkSZFC);
             this.Controls.Add(this.picBoxLambada);
-            this.Controls.Add(this.chkLambada);
             this.Controls.Add(this.chkPFLOWC);
+            this.Controls.Add(this.chkLambada);
             this.Controls.Add(this.chkSZWC);
             this.Controls.Add(this.chkGZWC);
             this.Name = "frmMonteCarlo";
@@ -513,8 +513,8 @@ namespace KVSA_Model
 
         private System.Windows.Forms.CheckBox chkGZWC;
         private System.Windows.Forms.CheckBox chkSZWC;
-        private System.Windows.Forms.CheckBox chkPFLOWC;
         private System.Windows.Forms.CheckBox chkLambada;
+        private System.Windows.Forms.CheckBox chkPFLOWC;
         private System.Windows.Forms.PictureBox picBoxLambada;
         private System.Windows.Forms.CheckBox chkSZFC;
         private System.Windows.Forms.PictureBox picGWS;

@@ -90,9 +90,9 @@ namespace KVSA_Model
             }
         }
 
-        private void chkPFLOWC_CheckedChanged(object sender, EventArgs e)
+        private void chkLambada_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkPFLOWC.Checked)
+            if (chkLambada.Checked)
             {
                 txtMinLambada.Visible = true;
                 txtMaxLambada.Visible = true;
@@ -104,9 +104,9 @@ namespace KVSA_Model
             }
         }
 
-        private void chkLambada_CheckedChanged(object sender, EventArgs e)
+        private void chkPFLOWC_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkLambada.Checked)
+            if (chkPFLOWC.Checked)
             {
                 txtMinPFLOWC.Visible = true;
                 txtMaxPFLOWC.Visible = true;
@@ -193,11 +193,11 @@ namespace KVSA_Model
                     strGridColumn += "2;";
                 }
 
-                if (chkPFLOWC.Checked && !(txtMinLambada.Text == "") && !(txtMaxLambada.Text == ""))
+                if (chkLambada.Checked && !(txtMinLambada.Text == "") && !(txtMaxLambada.Text == ""))
                 {
                     strGridColumn += "3;";
                 }
-                if (chkLambada.Checked && !(txtMinPFLOWC.Text == "") && !(txtMaxPFLOWC.Text == ""))
+                if (chkPFLOWC.Checked && !(txtMinPFLOWC.Text == "") && !(txtMaxPFLOWC.Text == ""))
                 {
                     strGridColumn += "4;";
                 }
@@ -277,14 +277,14 @@ namespace KVSA_Model
                             }
                             if (stringArray[i] == "3")
                             {
-                                chkPFLOWC.Checked = true;
+                                chkLambada.Checked = true;
                                 txtMinLambada.Text = dblMinLambada.ToString();
                                 txtMaxLambada.Text = dblMaxLambada.ToString();
                                 isLambada = true;
                             }
                             if (stringArray[i] == "4")
                             {
-                                chkLambada.Checked = true;
+                                chkPFLOWC.Checked = true;
                                 txtMinPFLOWC.Text = dblMinPFLOWC.ToString();
                                 txtMaxPFLOWC.Text = dblMaxPFLOWC.ToString();
                                 isPFLOWC = true;
