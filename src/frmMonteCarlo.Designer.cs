@@ -347,7 +347,7 @@ namespace KVSA_Model
             this.btnMonteCarloSimulation.TabIndex = 61;
             this.btnMonteCarloSimulation.Text = "Monte Carlo Simulation";
             this.btnMonteCarloSimulation.UseVisualStyleBackColor = true;
-            this.btnMonteCarloSimulation.Click += new System.EventHandler(this.btnRunSimulation_Click);
+            this.btnMonteCarloSimulation.Click += new System.EventHandler(this.btnMonteCarloSimulation_Click);
             // 
             // label1
             // 
@@ -412,7 +412,7 @@ namespace KVSA_Model
             this.btnRunSimulation.Text = "Run Monte Carlo Simulation";
             this.btnRunSimulation.UseVisualStyleBackColor = true;
             this.btnRunSimulation.Visible = false;
-            this.btnRunSimulation.Click += new System.EventHandler(this.btnRunSimulation_Click_1);
+            this.btnRunSimulation.Click += new System.EventHandler(this.btnRunSimulation_Click);
             // 
             // backgroundWorker1
             // 

@@ -146,7 +146,7 @@ namespace KVSA_Model
             }
         }
 
-        private void btnRunSimulation_Click(object sender, EventArgs e)
+        private void btnMonteCarloSimulation_Click(object sender, EventArgs e)
         {
             try
             {
@@ -309,7 +309,7 @@ namespace KVSA_Model
                     {
                         btnRunSimulation.Visible = false;
                         btnMonteCarloSimulation.Enabled = false;
-                        btnRunSimulation_Click_1(sender, e);
+                        btnRunSimulation_Click(sender, e);
                     }
                 }
             }
@@ -1133,7 +1133,7 @@ namespace KVSA_Model
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnRunSimulation_Click_1(object sender, EventArgs e)
+        private void btnRunSimulation_Click(object sender, EventArgs e)
         {
             btnRunSimulation.Enabled = false;
             SimCountCalculation(dblSimulationCount);
@@ -1177,7 +1177,7 @@ namespace KVSA_Model
                 lblLoading.ForeColor = Color.Green;
                 lblLoading.Text = "Calculation completed.";
                 gblFun.setMessageBox("Calculation completed successfully.", 1);
-                SetGraphProperties();
+                SetGridProperties();
                 btnMonteCarloSimulation.Enabled = true;
             }
         }
@@ -1185,7 +1185,7 @@ namespace KVSA_Model
         /// <summary>
         /// Set Result to Data grid view
         /// </summary>
-        private void SetGraphProperties()
+        private void SetGridProperties()
         {
             try
             {
