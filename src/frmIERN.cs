@@ -277,10 +277,10 @@ namespace KVSA_Model
 
                     DataRow drItem = null;
                     dtAllParameters = dt;
+                    double dblSumQD = 0;
                     double dblMeanQD = 0;
-                    double dblQD = 0;
-                    double dblMeanQI = 0;
-                    double dblSumQI = 0;
+                    double dblSumSQuareQIqi = 0;
+                    double dblSumLogQi = 0;
 
                     for (int index = 0; index < dt.Rows.Count; index++)
                     {
@@ -291,7 +291,7 @@ namespace KVSA_Model
                             double dblRainFall = Convert.ToDouble(dt.Rows[index]["Rainfall"].ToString());
                             double dblPET = Convert.ToDouble(dt.Rows[index]["PET"].ToString());
                             double dblObsDischarge = Convert.ToDouble(dt.Rows[index]["Obs_Discharge"].ToString());
-                            dblMeanQD = dblMeanQD + dblObsDischarge;
+                            dblSumQD = dblSumQD + dblObsDischarge;
 
                             double dblEVPMax = 0;
                             double dblCEPMax_InterStoreN_1 = 0;
@@ -541,7 +541,7 @@ namespace KVSA_Model
                         }
                     }
 
-                    dblQD = dblMeanQD / dt.Rows.Count;
+                    dblMeanQD = dblSumQD / dt.Rows.Count;
 
                     DataTable dtKVSAEfficiency = new DataTable();
 
@@ -578,15 +578,15 @@ namespace KVSA_Model
                         drOne["Simrun"] = dblSimrun;
                         drOne["Obs_Discharge"] = dblObsDischarge;
 
-                        dblSQuareQIqi = Math.Pow((dblObsDischarge - dblQD), 2);
+                        dblSQuareQIqi = Math.Pow((dblObsDischarge - dblMeanQD), 2);
                         dblSQuareQIq = Math.Pow((dblObsDischarge - dblSimrun), 2);
                         dblQi = Math.Log(dblObsDischarge);
                         dblqi = Math.Log(dblSimrun);
                         dblLogQi = Math.Pow((dblQi - dblqi), 2);
-                        dblSumQI = dblSumQI + dblLogQi;
+                        dblSumLogQi = dblSumLogQi + dblLogQi;
 
 
-                        dblMeanQI = dblMeanQI + dblSQuareQIqi;
+                        dblSumSQuareQIqi = dblSumSQuareQIqi + dblSQuareQIqi;
                         dblSSE = dblSSE + dblSQuareQIq;
                         dblSAE = dblSAE + Math.Abs(dblObsDischarge - dblSimrun);
 
@@ -599,12 +599,12 @@ namespace KVSA_Model
 
                     }
 
-                    dblE = 1 - (dblSSE / dblMeanQI);
+                    dblE = 1 - (dblSSE / dblSumSQuareQIqi);
                     double dblMSE = 0;
                     double dblMLE = 0;
                     double dblMAE = 0;
                     dblMSE = (dblSSE / dtKVSA.Rows.Count);
-                    dblMLE = (dblSumQI / dtKVSA.Rows.Count);
+                    dblMLE = (dblSumLogQi / dtKVSA.Rows.Count);
                     dblMAE = dblSAE / dtKVSA.Rows.Count;
                     txtEfficiency.Text = Convert.ToString(dblE);
                     txtSSE.Text = Convert.ToString(dblMSE);

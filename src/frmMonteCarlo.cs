@@ -1050,7 +1050,7 @@ namespace KVSA_Model
                     DataRow dr1 = null;
                     double TSQUARE_QIqi = 0;
                     double TSQUARE_QIq = 0;
-                    double TlogQI = 0;
+                    double TAbsQIq = 0;
                     double TlogQIQI = 0;
 
                     for (int j = 0; j < dtResults.Rows.Count; j++)
@@ -1091,7 +1091,7 @@ namespace KVSA_Model
                         dr1["logqi"] = logqi;
                         dtResults1.Rows.Add(dr1);
 
-                        TlogQI = TlogQI + Math.Abs(Obs_Discharge - Simrun);
+                        TAbsQIq = TAbsQIq + Math.Abs(Obs_Discharge - Simrun);
                     }
                     double Efficiency = 0;
                     Efficiency = 1 - (TSQUARE_QIq / TSQUARE_QIqi);
@@ -1100,7 +1100,7 @@ namespace KVSA_Model
                     double SAE = 0;
                     SSE = TSQUARE_QIq / dtResults.Rows.Count;
                     SLE = TlogQIQI / dtResults.Rows.Count;
-                    SAE = TlogQI / dtResults.Rows.Count;
+                    SAE = TAbsQIq / dtResults.Rows.Count;
 
                     dr = dtFinalResult.NewRow();
                     dr["No."] = p + 1;
