@@ -41,7 +41,7 @@ namespace KVSA_Model
         }
 
         // Save Excel file
-        private void SaveExcelFile(string AllAgruments)
+        private void SaveExcelFile(string UncheckedColumns)
         {
             try
             {
@@ -72,11 +72,11 @@ namespace KVSA_Model
                     System.Drawing.Color titleTextColor = System.Drawing.Color.White;
                     System.Drawing.Color fillColor = System.Drawing.Color.FromArgb(4, 95, 168);
 
-                    if (AllAgruments != string.Empty)
+                    if (UncheckedColumns != string.Empty)
                     {
                         if (!(isTableFiltered))
                         {
-                            dt = GetFilteredTable(AllAgruments);
+                            dt = GetFilteredTable(UncheckedColumns);
                         }
                         else
                         {
@@ -173,45 +173,45 @@ namespace KVSA_Model
         {
             try
             {
-                string AllAgruments = "Day,";
+                string UncheckedColumns = "Day,";
 
                 if (!(this.chkSimrun.Checked))
                 {
-                    AllAgruments = AllAgruments + "Simrun,";
+                    UncheckedColumns = UncheckedColumns + "Simrun,";
                 }
                 if (!(this.chkSZRO.Checked))
                 {
-                    AllAgruments = AllAgruments + "SZRO,";
+                    UncheckedColumns = UncheckedColumns + "SZRO,";
                 }
                 if (!(this.chkSARO.Checked))
                 {
-                    AllAgruments = AllAgruments + "SARO,";
+                    UncheckedColumns = UncheckedColumns + "SARO,";
                 }
                 if (!(this.chkGWRO.Checked))
                 {
-                    AllAgruments = AllAgruments + "GWRO,";
+                    UncheckedColumns = UncheckedColumns + "GWRO,";
                 }
                 if (!(this.chkPFlow.Checked))
                 {
-                    AllAgruments = AllAgruments + "PFlow,";
+                    UncheckedColumns = UncheckedColumns + "PFlow,";
                 }
 
                 isResultOK = false;
                 if (this.chkExcelFile.Checked && this.chkTextFile.Checked)
                 {
-                    SaveTextFile(AllAgruments);
+                    SaveTextFile(UncheckedColumns);
                     bool isTextFileOK = isResultOK;
                     isResultOK = false;
-                    SaveExcelFile(AllAgruments);
+                    SaveExcelFile(UncheckedColumns);
                     isResultOK = isResultOK && isTextFileOK;
                 }
                 else if (this.chkTextFile.Checked)
                 {
-                    SaveTextFile(AllAgruments);
+                    SaveTextFile(UncheckedColumns);
                 }
                 else if (this.chkExcelFile.Checked)
                 {
-                    SaveExcelFile(AllAgruments);
+                    SaveExcelFile(UncheckedColumns);
                 }
                 else
                 {
@@ -234,16 +234,16 @@ namespace KVSA_Model
         }
 
         // Save final output in text file.
-        private void SaveTextFile(string AllAgruments)
+        private void SaveTextFile(string UncheckedColumns)
         {
             try
             {
                 DataTable dt = this.dtFull;
 
-                if (AllAgruments != string.Empty)
+                if (UncheckedColumns != string.Empty)
                 {
                     if (!(isTableFiltered))
-                        dt = GetFilteredTable(AllAgruments);
+                        dt = GetFilteredTable(UncheckedColumns);
                 }
 
                 if (dt != null)
@@ -281,12 +281,12 @@ namespace KVSA_Model
         }
 
         // Filter table with new setting given by user.
-        private DataTable GetFilteredTable(string AllArguments)
+        private DataTable GetFilteredTable(string UncheckedColumns)
         {
             DataTable dtFiltered = null;
             try
             {
-                string[] result = AllArguments.Split(',');
+                string[] result = UncheckedColumns.Split(',');
                 int coloumnCount = dtFull.Columns.Count;
                 if (coloumnCount == 6)
                 {
