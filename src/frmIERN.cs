@@ -181,7 +181,7 @@ namespace KVSA_Model
                 }
                 DataSet dsKVSA_Model = new DataSet();
                 dsKVSA_Model.Tables.Add(dtKVSA_Model);
-                ds = RunModelOOPSCode(dsKVSA_Model.Tables[0],excelFilePath,strCEPmax,strCanopy);
+                ds = RunModel(dsKVSA_Model.Tables[0],excelFilePath,strCEPmax,strCanopy);
             }
             catch (Exception ex)
             {
@@ -231,7 +231,7 @@ namespace KVSA_Model
                         dtXLSFileDetails = DS1.Tables[0];
                 }
 
-                ds = RunModelOOPSCode(dtXLSFileDetails,fileName,strCEPmax,strCanopy);
+                ds = RunModel(dtXLSFileDetails,fileName,strCEPmax,strCanopy);
             }
             catch (Exception ex)
             {
@@ -240,7 +240,7 @@ namespace KVSA_Model
             return ds;
         }
 
-        public DataSet RunModelOOPSCode(DataTable dt,string fileName,string strCEPmax,string strCanopy)
+        public DataSet RunModel(DataTable dt,string fileName,string strCEPmax,string strCanopy)
         {
             DataSet ds = new DataSet();
 
@@ -980,14 +980,14 @@ namespace KVSA_Model
             }
         }
 
-        private double CheckNullValue(string p)
+        private double CheckNullValue(string strValue)
         {
             double dbl = 0;
             try
             {
-                if (!string.IsNullOrEmpty(p))
+                if (!string.IsNullOrEmpty(strValue))
                 {
-                    dbl = Convert.ToDouble(p);
+                    dbl = Convert.ToDouble(strValue);
                 }
 
 

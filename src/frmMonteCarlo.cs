@@ -229,14 +229,14 @@ namespace KVSA_Model
             }
         }
 
-        private double CheckNullValue(string p)
+        private double CheckNullValue(string strValue)
         {
             double result = 0.0;
             try
             {
-                if (!string.IsNullOrEmpty(p))
+                if (!string.IsNullOrEmpty(strValue))
                 {
-                    result = Convert.ToDouble(p);
+                    result = Convert.ToDouble(strValue);
                 }
             }
             catch (Exception ex)
@@ -649,7 +649,7 @@ namespace KVSA_Model
         /// This function will calculate the single efficiency value from parameters.
         /// </summary>
         /// <param name="dtRandomValues"></param>
-        /// <param name="p"></param>
+        /// <param name="runIndex"></param>
         /// <param name="paramSZFC"></param>
         /// <param name="paramSZWP"></param>
         /// <param name="paramSZPC"></param>
@@ -657,7 +657,7 @@ namespace KVSA_Model
         /// <param name="paramPFLOWC"></param>
         /// <param name="paramLambada"></param>
         /// <returns></returns>
-        public DataSet GetSingleEfficiencyValue(DataTable dtRandomValues, int p, double paramSZFC, double paramSZWP, double paramSZPC,
+        public DataSet GetSingleEfficiencyValue(DataTable dtRandomValues, int runIndex, double paramSZFC, double paramSZWP, double paramSZPC,
             double paramGWS, double paramPFLOWC, double paramLambada)
         {
             DataSet dsResults = new DataSet();
@@ -1103,7 +1103,7 @@ namespace KVSA_Model
                     SAE = TAbsQIq / dtResults.Rows.Count;
 
                     dr = dtFinalResult.NewRow();
-                    dr["No."] = p + 1;
+                    dr["No."] = runIndex + 1;
                     dr["GZWC"] = paramGWS;
                     dr["SZWP"] = paramSZWP;
                     dr["Lambada"] = paramLambada;
@@ -1147,9 +1147,9 @@ namespace KVSA_Model
         /// This function is used to run background worker
         /// </summary>
         /// <param name="bw"></param>
-        /// <param name="a"></param>
+        /// <param name="duration"></param>
         /// <returns></returns>
-        private int BackgroundProcessLogicMethod(BackgroundWorker bw, int a)
+        private int BackgroundProcessLogicMethod(BackgroundWorker bw, int duration)
         {
             dtFinalResult = MonteCarloSimulation(dt);
             return 0;
