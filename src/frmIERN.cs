@@ -655,28 +655,28 @@ namespace KVSA_Model
          
 
 
-            double myMinYValue1 = double.MinValue;
-            double myMinYValue2 = double.MinValue;
+            double myMaxYValue1 = double.MinValue;
+            double myMaxYValue2 = double.MinValue;
             double myMaxXValue1 = double.MinValue;
             double myMaxXValue2 = double.MinValue;
 
             //Rainfall
             foreach (var point in chart3.Series[0].Points)
             {
-                if (myMinYValue1 < point.YValues[0]) myMinYValue1 = point.YValues[0];
+                if (myMaxYValue1 < point.YValues[0]) myMaxYValue1 = point.YValues[0];
                 if (myMaxXValue1 < point.XValue) myMaxXValue1 = point.XValue;
             }
 
             //Observed
             foreach (var point in chart3.Series[1].Points)
             {
-                if (myMinYValue2 < point.YValues[0]) myMinYValue2 = point.YValues[0];
+                if (myMaxYValue2 < point.YValues[0]) myMaxYValue2 = point.YValues[0];
                 if (myMaxXValue2 < point.XValue) myMaxXValue2 = point.XValue;
             }
-            if (myMinYValue1 > myMinYValue2)
+            if (myMaxYValue1 > myMaxYValue2)
             {
-                chart3.ChartAreas[0].AxisY.Maximum = myMinYValue1 * 1.2;
-                chart3.ChartAreas[1].AxisY.Maximum = myMinYValue1 * 1.2;
+                chart3.ChartAreas[0].AxisY.Maximum = myMaxYValue1 * 1.2;
+                chart3.ChartAreas[1].AxisY.Maximum = myMaxYValue1 * 1.2;
                 if (myMaxXValue1 > 400)
                 {
                     chart3.ChartAreas[0].AxisX.Maximum = myMaxXValue1 * 1.2;
@@ -690,8 +690,8 @@ namespace KVSA_Model
             }
             else
             {
-                chart3.ChartAreas[0].AxisY.Maximum = myMinYValue2 * 1.2;
-                chart3.ChartAreas[1].AxisY.Maximum = myMinYValue2 * 1.2;
+                chart3.ChartAreas[0].AxisY.Maximum = myMaxYValue2 * 1.2;
+                chart3.ChartAreas[1].AxisY.Maximum = myMaxYValue2 * 1.2;
                 if (myMaxXValue2 > 400)
                 {
                     chart3.ChartAreas[0].AxisX.Maximum = myMaxXValue2 * 1.2;
