@@ -428,8 +428,8 @@ namespace KVSA_Model
                     // add a new worksheet to the empty workbook
                     ExcelWorksheet worksheet = package.Workbook.Worksheets.Add("KVSA");
                     ExcelRange range = worksheet.Cells[1, 1];
-                    Color colFromHex = Color.White;
-                    Color colFromHex1 = Color.FromArgb(4, 95, 168);
+                    Color titleTextColor = Color.White;
+                    Color fillColor = Color.FromArgb(4, 95, 168);
                     //Add the headers
                     for (int i = dt.Columns.Count + 1, j = 1; j < i; j++)
                     {
@@ -438,11 +438,11 @@ namespace KVSA_Model
                         range = worksheet.Cells[1, j];
                         range.Style.Font.SetFromFont(new Font("Arial", 10, FontStyle.Bold));
                         range.Style.Border.Bottom.Style = OfficeOpenXml.Style.ExcelBorderStyle.Thin;
-                        range.Style.Font.Color.SetColor(colFromHex);
+                        range.Style.Font.Color.SetColor(titleTextColor);
                         // Setting Excel Column color blue and text white.
                         range.Worksheet.Cells[1, j].Style.Fill.PatternType = OfficeOpenXml.Style.ExcelFillStyle.Solid;
-                        range.Worksheet.Cells[1, j].Style.Fill.PatternColor.SetColor(colFromHex1);
-                        range.Worksheet.Cells[1, j].Style.Fill.BackgroundColor.SetColor(colFromHex1);
+                        range.Worksheet.Cells[1, j].Style.Fill.PatternColor.SetColor(fillColor);
+                        range.Worksheet.Cells[1, j].Style.Fill.BackgroundColor.SetColor(fillColor);
 
 
                         range.Worksheet.Column(j).Width = 24.0;
