@@ -968,8 +968,8 @@ namespace KVSA_Model
                             #endregion
 
                             #region SARO
-                            double temp1SARO = paramLambada - 1;
-                            SARO = temp1SARO * CHStore;
+                            double CH = paramLambada - 1;
+                            SARO = CH * CHStore;
                             #endregion
 
                             #region Infil
