@@ -29,7 +29,6 @@ namespace KVSA_Model
         public DataTable dtFull { get; set; }
 
         private bool isResultOK = false;
-        private bool isTableFiltered = false;
 
         private System.Windows.Forms.Button btnBack;
         System.ComponentModel.IContainer components = null;
@@ -74,14 +73,7 @@ namespace KVSA_Model
 
                     if (UncheckedColumns != string.Empty)
                     {
-                        if (!(isTableFiltered))
-                        {
-                            dt = GetFilteredTable(UncheckedColumns);
-                        }
-                        else
-                        {
-                            dt = this.dtFull;
-                        }
+                        dt = GetFilteredTable(UncheckedColumns);
                     }
 
                     int coloumnCount = dt.Columns.Count + 1;
@@ -242,8 +234,7 @@ namespace KVSA_Model
 
                 if (UncheckedColumns != string.Empty)
                 {
-                    if (!(isTableFiltered))
-                        dt = GetFilteredTable(UncheckedColumns);
+                    dt = GetFilteredTable(UncheckedColumns);
                 }
 
                 if (dt != null)
@@ -300,7 +291,6 @@ namespace KVSA_Model
                 else
                 {
                     dtFiltered = null;
-                    isTableFiltered = false;
                 }
             }
             catch (Exception wrong)
