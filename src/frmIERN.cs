@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
-using System.Text;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
