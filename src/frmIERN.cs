@@ -166,17 +166,17 @@ namespace KVSA_Model
 
                     for (int j = 0; j < arrValues.Length; j++)
                     {
-                        if (_item[j] != null)
+                        if (!string.IsNullOrEmpty(_item[j]))
                         {
                             arrValues[j] = _item[j];
                         }
                         else
                         {
-                            arrValues[j] = "NA";
+                            // A missing value is left null, which the typed column stores as empty, as a blank Excel cell is.
+                            arrValues[j] = null;
                         }
                     }
-                    string strMerge = String.Format("{0}\t{1}\t{2}\t{3}", arrValues[0], arrValues[1], arrValues[2], arrValues[3]);
-                    dtKVSA_Model.Rows.Add(strMerge.Split(new char[] { '\t' }));                 
+                    dtKVSA_Model.Rows.Add(arrValues);
                 }
                 DataSet dsKVSA_Model = new DataSet();
                 dsKVSA_Model.Tables.Add(dtKVSA_Model);
@@ -281,15 +281,17 @@ namespace KVSA_Model
                     double dblSumSQuareQIqi = 0;
                     double dblSumLogQi = 0;
 
-                    for (int index = 0; index < dt.Rows.Count; index++)
+                    for (int rowIndex = 0; rowIndex < dt.Rows.Count; rowIndex++)
                     {
-                        if (dt.Rows[index][0].ToString() != string.Empty || dt.Rows[index][1].ToString() != string.Empty || dt.Rows[index][2].ToString() != string.Empty)
+                        if (dt.Rows[rowIndex][0].ToString() != string.Empty || dt.Rows[rowIndex][1].ToString() != string.Empty || dt.Rows[rowIndex][2].ToString() != string.Empty)
                         {
+                            // index counts the days read so far, so that index - 1 is the previous day's row in dtKVSA even after a blank row.
+                            int index = dtKVSA.Rows.Count;
                             drItem = dtKVSA.NewRow();
 
-                            double dblRainFall = Convert.ToDouble(dt.Rows[index]["Rainfall"].ToString());
-                            double dblPET = Convert.ToDouble(dt.Rows[index]["PET"].ToString());
-                            double dblObsDischarge = Convert.ToDouble(dt.Rows[index]["Obs_Discharge"].ToString());
+                            double dblRainFall = Convert.ToDouble(dt.Rows[rowIndex]["Rainfall"].ToString());
+                            double dblPET = Convert.ToDouble(dt.Rows[rowIndex]["PET"].ToString());
+                            double dblObsDischarge = Convert.ToDouble(dt.Rows[rowIndex]["Obs_Discharge"].ToString());
                             dblSumQD = dblSumQD + dblObsDischarge;
 
                             double dblEVPMax = 0;
@@ -378,7 +380,7 @@ namespace KVSA_Model
                             double dblRainNet = (dblRainFall - dblIntercept) * dblCanopy + dblRainFall * (1 - dblCanopy);
 
                             drItem["No."] = index + 1;
-                            drItem["Day"] = dt.Rows[index]["Day"].ToString();
+                            drItem["Day"] = dt.Rows[rowIndex]["Day"].ToString();
                             drItem["Rainfall"] = dblRainFall;
                             drItem["PET"] = dblPET;
                             drItem["Obs_Discharge"] = dblObsDischarge;
@@ -540,7 +542,7 @@ namespace KVSA_Model
                         }
                     }
 
-                    dblMeanQD = dblSumQD / dt.Rows.Count;
+                    dblMeanQD = dblSumQD / dtKVSA.Rows.Count;
 
                     DataTable dtKVSAEfficiency = new DataTable();
 

@@ -738,16 +738,18 @@ namespace KVSA_Model
                     dt = ds.Tables[0];
                     double Q_I = 0;
                     double TQ_I = 0;
-                    for (int j = 0; j < dt.Rows.Count; j++)
+                    for (int rowIndex = 0; rowIndex < dt.Rows.Count; rowIndex++)
                     {
-                        if (dt.Rows[j][0].ToString() != "" || dt.Rows[j][1].ToString() != "" || dt.Rows[j][2].ToString() != "")
+                        if (dt.Rows[rowIndex][0].ToString() != "" || dt.Rows[rowIndex][1].ToString() != "" || dt.Rows[rowIndex][2].ToString() != "")
                         {
+                            // j counts the days read so far, so that j - 1 is the previous day's row in dtResults even after a blank row.
+                            int j = dtResults.Rows.Count;
                             drXLS = dtResults.NewRow();
                             // Set Read Day ,Rainfall ,PET and Obs_Discharge
                             #region Read Day,Rainfall,PET and Discharge
-                            double Rainfall = Convert.ToDouble(dt.Rows[j]["Rainfall"].ToString());
-                            double PET = Convert.ToDouble(dt.Rows[j]["PET"].ToString());
-                            double Obs_Discharge = Convert.ToDouble(dt.Rows[j]["Obs_Discharge"].ToString());
+                            double Rainfall = Convert.ToDouble(dt.Rows[rowIndex]["Rainfall"].ToString());
+                            double PET = Convert.ToDouble(dt.Rows[rowIndex]["PET"].ToString());
+                            double Obs_Discharge = Convert.ToDouble(dt.Rows[rowIndex]["Obs_Discharge"].ToString());
                             TQ_I = TQ_I + Obs_Discharge;
                             #endregion
 
@@ -853,7 +855,7 @@ namespace KVSA_Model
                             RainNet_N = ((Rainfall - Intercept) * CanopySize) + Rainfall * (1 - CanopySize);
                             #endregion
 
-                            drXLS["Day"] = dt.Rows[j]["Day"].ToString();
+                            drXLS["Day"] = dt.Rows[rowIndex]["Day"].ToString();
                             drXLS["Rainfall"] = Rainfall;
                             drXLS["PET"] = PET;
                             drXLS["Obs_Discharge"] = Obs_Discharge;
@@ -1037,7 +1039,7 @@ namespace KVSA_Model
                             #endregion
                         }
                     }
-                    Q_I = TQ_I / dt.Rows.Count;
+                    Q_I = TQ_I / dtResults.Rows.Count;
                     DataTable dtResults1 = new DataTable();
                     dtResults1.Columns.Add(new DataColumn("Day", typeof(int)));
                     dtResults1.Columns.Add(new DataColumn("Rainfall", typeof(double)));

@@ -13,11 +13,11 @@ namespace KVSA_Model.Tests
         }
 
         [Fact]
-        public void RunModelOnAnExcelInputGivesTheSameObjectivesAsTheSameDaysAsText()
+        public void RunModelOnAnExcelInputWithABlankRowGivesTheSameObjectivesAsTheSameDaysAsText()
         {
             string dir = Ui.NewProject();
             frmIERN text = Ui.ModelWindow(dir, Ui.WritePeq(dir));
-            frmIERN excel = Ui.ModelWindow(dir, Ui.WriteXlsx(dir));
+            frmIERN excel = Ui.ModelWindow(dir, Ui.WriteXlsx(dir, edit: ws => ws.InsertRow(12, 1)));
             var ui = new Ui();
             ui.Run(() => { Ui.Click(text, "btnRunModel"); Ui.Click(excel, "btnRunModel"); });
             Assert.Empty(ui.Messages);

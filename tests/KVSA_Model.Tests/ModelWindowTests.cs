@@ -42,10 +42,10 @@ namespace KVSA_Model.Tests
         }
 
         [Fact]
-        public void RunModelFillsTheObjectivesTheGridAndTheChart()
+        public void RunModelFillsTheObjectivesTheGridAndTheChartAndSkipsBlankLines()
         {
             string dir = Ui.NewProject();
-            frmIERN form = Ui.ModelWindow(dir, Ui.WritePeq(dir));
+            frmIERN form = Ui.ModelWindow(dir, Ui.WritePeq(dir, withBlankLines: true));
             var ui = new Ui();
             ui.Run(() => Ui.Click(form, "btnRunModel"));
             Assert.Empty(ui.Messages);

@@ -13,10 +13,10 @@ namespace KVSA_Model.Tests
         static readonly string[] Objectives = { "Efficiency", "SSE", "SLE", "SAE" };
 
         [Fact]
-        public void TheSimulationOfTheModelWindowsParametersMatchesRunModelAndNoParameterIsRefused()
+        public void TheSimulationOfTheModelWindowsParametersMatchesRunModelOnABlankRowAndNoParameterIsRefused()
         {
             string dir = Ui.NewProject();
-            frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir));
+            frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir, edit: ws => ws.InsertRow(12, 1)));
             var ui = new Ui();
             ui.Run(() => Ui.Click(form, "btnRunModel"));
             string[] expected = Objectives.Select(n => Ui.Find<TextBox>(form, "txt" + n).Text).ToArray();

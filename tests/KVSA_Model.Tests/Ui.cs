@@ -108,15 +108,22 @@ namespace KVSA_Model.Tests
             return dir;
         }
 
-        public static string WritePeq(string dir, string name = "INPUT.peq")
+        // withBlankLines: a blank line after the tenth day and another at the end.
+        public static string WritePeq(string dir, string name = "INPUT.peq", bool withBlankLines = false)
         {
             string path = Path.Combine(dir, name);
-            File.WriteAllLines(path, new[] { "Day\tRainfall\tPET\tObs_Discharge" }
-                .Concat(Rainfall.Select((r, i) => (i + 1) + "\t" + r + "\t" + PET[i] + "\t" + Discharge[i])));
+            var days = Rainfall.Select((r, i) => (i + 1) + "\t" + r + "\t" + PET[i] + "\t" + Discharge[i]).ToList();
+            if (withBlankLines)
+            {
+                days.Insert(10, "");
+                days.Add("");
+            }
+            File.WriteAllLines(path, new[] { "Day\tRainfall\tPET\tObs_Discharge" }.Concat(days));
             return path;
         }
 
-        public static string WriteXlsx(string dir, string sheet = "Sheet1")
+        // edit changes the sheet before it is saved.
+        public static string WriteXlsx(string dir, string sheet = "Sheet1", Action<ExcelWorksheet> edit = null)
         {
             string path = Path.Combine(dir, "INPUT.xlsx");
             using (var package = new ExcelPackage(new FileInfo(path)))
@@ -131,6 +138,7 @@ namespace KVSA_Model.Tests
                     ws.Cells[i + 2, 3].Value = PET[i];
                     ws.Cells[i + 2, 4].Value = Discharge[i];
                 }
+                if (edit != null) edit(ws);
                 package.Save();
             }
             return path;
