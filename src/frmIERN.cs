@@ -993,9 +993,10 @@ namespace KVSA_Model
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                gblFun.setCreateError(ex.Message);
+                // The caller reports the error and opens no Monte Carlo window.
+                throw;
             }
             return dbl;
         }

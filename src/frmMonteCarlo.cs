@@ -239,9 +239,10 @@ namespace KVSA_Model
                     result = Convert.ToDouble(strValue);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                gblFun.setCreateError(ex.Message);
+                // The caller reports the error and starts nothing.
+                throw;
             }
             return result;
         }
@@ -637,9 +638,9 @@ namespace KVSA_Model
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                gblFun.setCreateError(ex.Message);
+                throw;
             }
 
             return dtFinalResult;
@@ -1123,9 +1124,9 @@ namespace KVSA_Model
                 }
                 #endregion
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                gblFun.setCreateError(ex.Message);
+                throw;
             }
             return dsResults;
         }
@@ -1141,7 +1142,7 @@ namespace KVSA_Model
             SimCountCalculation(dblSimulationCount);
             lblLoading.Visible = true;
             btnRunSimulation.Enabled = true;
-            btnExport.Enabled = true;
+            btnExport.Enabled = false;
             this.Cursor = Cursors.Arrow;
         }
 

@@ -37,11 +37,40 @@ namespace KVSA_Model.Tests
         }
 
         [Fact]
-        public void ARunOfFiveCalibratesTheCheckedParametersAndExportsTheResults()
+        public void AParameterThatIsNotANumberIsReportedAndStartsNoSimulation()
         {
             string dir = Ui.NewProject();
             frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir));
-            var ui = new Ui { Folder = dir };
+            var ui = new Ui();
+            var shown = new System.Collections.Generic.List<Form>();
+            Ui.Find<TextBox>(form, "txtGWS").Text = ".";
+            ui.Run(() => Ui.Click(form, "btnMonteCarlo"), f => { shown.Add(f); f.Close(); });
+            Assert.Single(ui.Messages);
+            Assert.Empty(shown);
+
+            Ui.Find<TextBox>(form, "txtGWS").Text = "475";
+            ui.Messages.Clear();
+            ui.Run(() => Ui.Click(form, "btnMonteCarlo"), f =>
+            {
+                shown.Add(f);
+                if (f is frmMonteCarlo)
+                {
+                    Ui.Find<CheckBox>(f, "chkGZWC").Checked = true;
+                    Ui.Find<TextBox>(f, "txtMinGZWC").Text = ".";
+                    Ui.Find<TextBox>(f, "txtMaxGZWC").Text = "500";
+                    Ui.Click(f, "btnMonteCarloSimulation");
+                }
+                f.Close();
+            });
+            Assert.Single(ui.Messages);
+            Assert.Equal(new[] { typeof(frmMonteCarlo) }, shown.Select(f => f.GetType()));
+            form.Close();
+        }
+
+        // Opens the Monte Carlo window from the model window, calibrates GZWC (400 to 500) and SZPC (420 to 460)
+        // over five runs, and returns the window that shows the results once a message has come.
+        static frmMonteCarlo Calibrate(Ui ui, frmIERN form)
+        {
             ui.Run(() => Ui.Click(form, "btnMonteCarlo"), f =>
             {
                 if (f is frmMonteCarlo && ((frmMonteCarlo)f).dblSimulationCount == 0)
@@ -60,10 +89,32 @@ namespace KVSA_Model.Tests
                     Ui.Click(f, "btnStart");
                 }
             }, () => ui.Messages.Count > 0);
+            return Application.OpenForms.OfType<frmMonteCarlo>().Single();
+        }
+
+        [Fact]
+        public void ACalibrationWhoseRunFailsReportsTheErrorAndOffersNoExport()
+        {
+            string dir = Ui.NewProject();
+            frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir, edit: ws => ws.Cells[5, 4].Value = "n/a"));
+            var ui = new Ui { Folder = dir };
+            frmMonteCarlo results = Calibrate(ui, form);
+            Assert.Equal(new[] { "Input string was not in a correct format." }, ui.Messages);
+            Assert.False(Ui.Find<Button>(results, "btnExport").Enabled);
+            results.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void ARunOfFiveCalibratesTheCheckedParametersAndExportsTheResults()
+        {
+            string dir = Ui.NewProject();
+            frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir));
+            var ui = new Ui { Folder = dir };
+            frmMonteCarlo results = Calibrate(ui, form);
             Assert.Equal(new[] { "Calculation completed successfully." }, ui.Messages);
             Assert.True(form.Enabled);
 
-            frmMonteCarlo results = Application.OpenForms.OfType<frmMonteCarlo>().Single();
             DataTable dt = (DataTable)Ui.Find<DataGridView>(results, "dataGridView1").DataSource;
             Assert.Equal(5, dt.Rows.Count);
             double[] efficiency = dt.Rows.Cast<DataRow>().Select(r => (double)r["Efficiency"]).ToArray();
