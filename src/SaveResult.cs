@@ -29,6 +29,7 @@ namespace KVSA_Model
         public DataTable dtFull { get; set; }
 
         private bool isResultOK = false;
+        private bool isCancelled = false;
 
         private System.Windows.Forms.Button btnBack;
         System.ComponentModel.IContainer components = null;
@@ -54,12 +55,17 @@ namespace KVSA_Model
 
                 if (dr == DialogResult.OK)
                 {
-                    fileLocation = fbd.SelectedPath + "//KVSA.xls";
+                    fileLocation = fbd.SelectedPath + "//KVSA.xlsx";
 
                     if (System.IO.File.Exists(fileLocation))
                     {
                         System.IO.File.Delete(fileLocation);
                     }
+                }
+                else
+                {
+                    isCancelled = true;
+                    return;
                 }
 
                 excelFile = new FileInfo(fileLocation);
@@ -189,6 +195,7 @@ namespace KVSA_Model
                 }
 
                 isResultOK = false;
+                isCancelled = false;
                 if (this.chkExcelFile.Checked && this.chkTextFile.Checked)
                 {
                     SaveTextFile(UncheckedColumns);
@@ -219,7 +226,7 @@ namespace KVSA_Model
             {
                 gblFun.setMessageBox("File(s) saved successfully.", 1);
             }
-            else
+            else if (!isCancelled)
             {
                 gblFun.setCreateError("Something went wrong.");
             }
@@ -255,6 +262,11 @@ namespace KVSA_Model
                     if (dr == DialogResult.OK)
                     {
                         fileLocation = fbd.SelectedPath + "//KVSA.txt";
+                    }
+                    else
+                    {
+                        isCancelled = true;
+                        return;
                     }
 
                     System.IO.File.WriteAllText(fileLocation, output);

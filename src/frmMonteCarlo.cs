@@ -412,7 +412,7 @@ namespace KVSA_Model
                 System.Windows.Forms.DialogResult result = folderBrowserDialog1.ShowDialog();
                 if (result == System.Windows.Forms.DialogResult.OK)
                 {
-                    filePath = folderBrowserDialog1.SelectedPath + "//" + "KVSAMonteCarloSim.xls";
+                    filePath = folderBrowserDialog1.SelectedPath + "//" + "KVSAMonteCarloSim.xlsx";
                     if (File.Exists(filePath))
                     {
                         File.Delete(filePath);

@@ -128,7 +128,7 @@ namespace KVSA_Model.Tests
             Assert.Equal(dt.Rows.Count + 1, text.Length);
             Assert.Equal(dt.Rows[4]["Day"] + "\t" + dt.Rows[4]["Simrun"] + "\t" + dt.Rows[4]["GWRO"], text[5]);
 
-            using (var package = new ExcelPackage(new FileInfo(Path.Combine(dir, "KVSA.xls"))))
+            using (var package = new ExcelPackage(new FileInfo(Path.Combine(dir, "KVSA.xlsx"))))
             {
                 ExcelWorksheet ws = package.Workbook.Worksheets["KVSA"];
                 Assert.Equal(new object[] { "Day", "Simrun", "GWRO" }, new[] { ws.Cells[1, 1].Value, ws.Cells[1, 2].Value, ws.Cells[1, 3].Value });
@@ -146,7 +146,7 @@ namespace KVSA_Model.Tests
             frmIERN form = Ui.ModelWindow(dir, Ui.WritePeq(dir));
             var ui = new Ui { Folder = dir };
             ui.Run(() => Ui.Click(form, "btnRunModel"));
-            Directory.CreateDirectory(Path.Combine(dir, "KVSA.xls"));
+            Directory.CreateDirectory(Path.Combine(dir, "KVSA.xlsx"));
 
             ui.Run(() => Ui.Click(form, "btnSave"), f =>
             {
@@ -163,6 +163,27 @@ namespace KVSA_Model.Tests
             Assert.Equal("File(s) saved successfully.", ui.Messages[0]);
             Assert.Equal(new[] { "Something went wrong." }, ui.Messages.Skip(2));
             Assert.Equal("Day\tSimrun\tSARO", File.ReadLines(Path.Combine(dir, "KVSA.txt")).First());
+            form.Close();
+        }
+
+        [Fact]
+        public void CancellingTheFolderDialogSavesNothingAndShowsNoError()
+        {
+            string dir = Ui.NewProject();
+            frmIERN form = Ui.ModelWindow(dir, Ui.WritePeq(dir));
+            var ui = new Ui();
+            ui.Run(() => Ui.Click(form, "btnRunModel"));
+
+            ui.Run(() => Ui.Click(form, "btnSave"), f =>
+            {
+                Ui.Find<CheckBox>(f, "chkTextFile").Checked = true;
+                Ui.Click(f, "btnSave");
+                Ui.Find<CheckBox>(f, "chkTextFile").Checked = false;
+                Ui.Find<CheckBox>(f, "chkExcelFile").Checked = true;
+                Ui.Click(f, "btnSave");
+                f.Close();
+            });
+            Assert.Empty(ui.Messages);
             form.Close();
         }
 

@@ -130,7 +130,7 @@ namespace KVSA_Model.Tests
             ui.Messages.Clear();
             ui.Run(() => Ui.Click(results, "btnExport"));
             Assert.Equal(new[] { "File saved successfully." }, ui.Messages);
-            using (var package = new ExcelPackage(new FileInfo(Path.Combine(dir, "KVSAMonteCarloSim.xls"))))
+            using (var package = new ExcelPackage(new FileInfo(Path.Combine(dir, "KVSAMonteCarloSim.xlsx"))))
             {
                 ExcelWorksheet ws = package.Workbook.Worksheets["KVSA"];
                 Assert.Equal("Efficiency", ws.Cells[1, 8].Value);

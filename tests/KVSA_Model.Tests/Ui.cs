@@ -29,7 +29,8 @@ namespace KVSA_Model.Tests
         }
 
         // Runs act; every window that opens meanwhile is answered: a message box is read and closed,
-        // a folder dialog is pointed at Folder, any other form goes to answer. Then waits for until.
+        // a folder dialog is pointed at Folder (cancelled when Folder is null), any other form goes to answer.
+        // Then waits for until.
         public void Run(Action act, Action<Form> answer = null, Func<bool> until = null)
         {
             if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
@@ -76,7 +77,7 @@ namespace KVSA_Model.Tests
             else if (owner != null && owner.GetValue(f) is FolderBrowserDialog)
             {
                 ((FolderBrowserDialog)owner.GetValue(f)).SelectedPath = Folder;
-                All<Button>(f).First(b => b.Text == "OK").PerformClick();
+                All<Button>(f).First(b => b.Text == (Folder == null ? "Cancel" : "OK")).PerformClick();
             }
             else if (answer != null)
             {
