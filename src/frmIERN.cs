@@ -974,6 +974,7 @@ namespace KVSA_Model
                 monteCarlo.strCanopy = hdnCanopy;
                 monteCarlo.strExcelFileName = excelFilePath;
                 monteCarlo.ShowDialog();
+                monteCarlo.Dispose();
             }
             catch (Exception ex)
             {

@@ -68,13 +68,15 @@ namespace KVSA_Model.Tests
         }
 
         // Opens the Monte Carlo window from the model window, calibrates GZWC (400 to 500) and SZPC (420 to 460)
-        // over five runs, and returns the window that shows the results once a message has come.
-        static frmMonteCarlo Calibrate(Ui ui, frmIERN form)
+        // over five runs, and returns the window that shows the results once a message has come; first is the window they were chosen in.
+        static frmMonteCarlo Calibrate(Ui ui, frmIERN form, out frmMonteCarlo first)
         {
+            frmMonteCarlo chosenIn = null;
             ui.Run(() => Ui.Click(form, "btnMonteCarlo"), f =>
             {
                 if (f is frmMonteCarlo && ((frmMonteCarlo)f).dblSimulationCount == 0)
                 {
+                    chosenIn = (frmMonteCarlo)f;
                     Ui.Find<CheckBox>(f, "chkGZWC").Checked = true;
                     Ui.Find<TextBox>(f, "txtMinGZWC").Text = "400";
                     Ui.Find<TextBox>(f, "txtMaxGZWC").Text = "500";
@@ -89,6 +91,7 @@ namespace KVSA_Model.Tests
                     Ui.Click(f, "btnStart");
                 }
             }, () => ui.Messages.Count > 0);
+            first = chosenIn;
             return Application.OpenForms.OfType<frmMonteCarlo>().Single();
         }
 
@@ -98,7 +101,7 @@ namespace KVSA_Model.Tests
             string dir = Ui.NewProject();
             frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir, edit: ws => ws.Cells[5, 4].Value = "n/a"));
             var ui = new Ui { Folder = dir };
-            frmMonteCarlo results = Calibrate(ui, form);
+            frmMonteCarlo results = Calibrate(ui, form, out _);
             Assert.Equal(new[] { "Input string was not in a correct format." }, ui.Messages);
             Assert.False(Ui.Find<Button>(results, "btnExport").Enabled);
             results.Close();
@@ -111,9 +114,11 @@ namespace KVSA_Model.Tests
             string dir = Ui.NewProject();
             frmIERN form = Ui.ModelWindow(dir, Ui.WriteXlsx(dir));
             var ui = new Ui { Folder = dir };
-            frmMonteCarlo results = Calibrate(ui, form);
+            frmMonteCarlo results = Calibrate(ui, form, out frmMonteCarlo first);
             Assert.Equal(new[] { "Calculation completed successfully." }, ui.Messages);
             Assert.True(form.Enabled);
+            // Left undisposed, its finalizer would lay out its text boxes after their fonts have gone, and end the program.
+            Assert.True(first.IsDisposed);
 
             DataTable dt = (DataTable)Ui.Find<DataGridView>(results, "dataGridView1").DataSource;
             Assert.Equal(5, dt.Rows.Count);
